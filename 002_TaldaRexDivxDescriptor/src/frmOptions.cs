@@ -341,9 +341,9 @@ namespace TaldaRex.DivxDescriptor
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TaldaRex\DivX Descriptor\plugins\";
             string exeFolder = new FileInfo(Application.ExecutablePath).DirectoryName + @"\plugins\";
 
-            // Directory.GetFiles throws when a folder does not exist, so both plugin folders must
-            // be present before OK is pressed. Files are gathered from the application data folder
-            // and from the folder of the executable.
+            // The application data folder is created on a first run; the folder of the executable
+            // ships with the default plugin. Files are gathered from both.
+            Directory.CreateDirectory(appDataFolder);
             pluginsFile = new ArrayList(Directory.GetFiles(appDataFolder, "*.dds"));
             pluginsFile.AddRange(Directory.GetFiles(exeFolder, "*.dds"));
             foreach (object obj in this.lstSearches.Items)

@@ -51,6 +51,7 @@ namespace TaldaRex.DivxDescriptor
         public frmSearch(string DefaultTitle)
         {
             InitializeComponent();
+            txtKeyword.Text = DefaultTitle;
 
             try
             {

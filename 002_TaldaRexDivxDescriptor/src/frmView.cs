@@ -110,7 +110,8 @@ namespace TaldaRex.DivxDescriptor {
 				lblPlot.Top = ddcSummary.Top = ddcActors.Top + ddcActors.Height + 11;
 			}
 
-			ddcSummary.Text = current.Résumé.Replace("&", "&&");
+			if (current.Résumé != null)
+				ddcSummary.Text = current.Résumé.Replace("&", "&&");
 
 			// The form is as tall as the taller of the summary and the poster, plus 60 pixels for
 			// the buttons and the margin.

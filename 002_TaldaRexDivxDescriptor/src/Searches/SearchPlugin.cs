@@ -83,7 +83,7 @@ namespace TaldaRex.DivxDescriptor.Searches
             {
                 try
                 {
-                    Icon = Image.FromFile(TempDir + icon);
+                    Icon = Image.FromStream(new MemoryStream(File.ReadAllBytes(TempDir + icon)));
                 }
                 catch (Exception e)
                 {

@@ -1,0 +1,41 @@
+// Stand-in for System.Windows.Forms.SplitButton, which neither the framework nor a served
+// package provides: a button whose main part raises Click and whose arrow part, on the right,
+// drops down its DropDownMenuStrip. Only the members that frmSearch uses.
+using System.Drawing;
+
+namespace System.Windows.Forms
+{
+    public class SplitButton : Button
+    {
+        const int ArrowWidth = 16;
+
+        public ContextMenuStrip DropDownMenuStrip { get; set; }
+
+        bool OnArrow(Point location)
+        {
+            return DropDownMenuStrip != null && location.X >= Width - ArrowWidth;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs mevent)
+        {
+            if (mevent.Button == MouseButtons.Left && OnArrow(mevent.Location))
+                DropDownMenuStrip.Show(this, new Point(0, Height));
+            base.OnMouseUp(mevent);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (!OnArrow(PointToClient(Cursor.Position)) || !(e is MouseEventArgs))
+                base.OnClick(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            int x = Width - ArrowWidth, y = Height / 2;
+            pevent.Graphics.DrawLine(SystemPens.ControlDark, x, 4, x, Height - 4);
+            pevent.Graphics.FillPolygon(SystemBrushes.ControlText, new[] {
+                new Point(x + 4, y - 2), new Point(x + 12, y - 2), new Point(x + 8, y + 2) });
+        }
+    }
+}
