@@ -11,21 +11,25 @@ namespace System.Windows.Forms
 
         public ContextMenuStrip DropDownMenuStrip { get; set; }
 
-        bool OnArrow(Point location)
+        bool onArrow;  // The mouse went down on the arrow part: no Click, the menu instead.
+
+        protected override void OnMouseDown(MouseEventArgs mevent)
         {
-            return DropDownMenuStrip != null && location.X >= Width - ArrowWidth;
+            onArrow = mevent.Button == MouseButtons.Left && DropDownMenuStrip != null && mevent.X >= Width - ArrowWidth;
+            base.OnMouseDown(mevent);
         }
 
         protected override void OnMouseUp(MouseEventArgs mevent)
         {
-            if (mevent.Button == MouseButtons.Left && OnArrow(mevent.Location))
-                DropDownMenuStrip.Show(this, new Point(0, Height));
             base.OnMouseUp(mevent);
+            if (onArrow)
+                DropDownMenuStrip.Show(this, new Point(0, Height));
+            onArrow = false;
         }
 
         protected override void OnClick(EventArgs e)
         {
-            if (!OnArrow(PointToClient(Cursor.Position)) || !(e is MouseEventArgs))
+            if (!onArrow)
                 base.OnClick(e);
         }
 

@@ -22,9 +22,10 @@ namespace TaldaRex.DivxDescriptor {
 			// window bigger than the screen.
 			this.MaximumSize = Screen.FromControl(this).WorkingArea.Size;
 			picZoom.Image = Affiche;
-			// Start at the image's natural size, and then shrink the long side to fit if the
+			// Start at the image's natural size, capped at the maximum size (Mono does not cap a
+			// Size set before the window exists), and then shrink the long side to fit if the
 			// maximum size clipped it.
-			Size = picZoom.PreferredSize;
+			Size = new Size(Math.Min(picZoom.PreferredSize.Width, MaximumSize.Width), Math.Min(picZoom.PreferredSize.Height, MaximumSize.Height));
 
 			if (picZoom.Image.Height > picZoom.Image.Width) {
 				if (ClientSize.Height < picZoom.Image.Height) {
