@@ -10,13 +10,6 @@ public class EditorTests
         Sandbox.Reset();
     }
 
-    static void Run(frmMain main, string command)
-    {
-        foreach (ToolStripMenuItem menu in main.MainMenuStrip.Items)
-            if (menu.DropDownItems.ContainsKey(command))
-                menu.DropDownItems[command].PerformClick();
-    }
-
     [Fact]
     public void ModifyLoadsAFileAndSaveWritesTheEditBack()
     {
@@ -36,9 +29,9 @@ public class EditorTests
             Sandbox.Get<TextBox>(main, "txtYear").Text = "1964";
             Sandbox.Get<TextBox>(main, "txtDuration").Text = "01:50";
             Sandbox.Get<TextBox>(main, "txtActors").Text = "Brigitte Bardot\r\n\r\n  Jack Palance \r\n";
-            Run(main, "mnuSave");
+            Sandbox.Run(main, "mnuSave");
 
-            Run(main, "mnuNew");
+            Sandbox.Run(main, "mnuNew");
             Assert.Equal(string.Empty, Sandbox.Get<TextBox>(main, "txtTitle").Text);
             Assert.Null(Sandbox.Get<PictureBox>(main, "picPoster").Image);
         }
@@ -59,7 +52,7 @@ public class EditorTests
         using (frmMain main = Sandbox.Shown(new frmMain(folder, Action.Create)))
         {
             Sandbox.Get<TextBox>(main, "txtTitle").Text = "Nouveau film";
-            Dialogs.While(() => Run(main, "mnuSave"), dialog => Dialogs.Choose(dialog, "Nouveau.ddcx"));
+            Dialogs.While(() => Sandbox.Run(main, "mnuSave"), dialog => Dialogs.Choose(dialog, "Nouveau.ddcx"));
         }
 
         Assert.Equal("Nouveau film", Descriptor.FromFile(Path.Combine(folder, "Nouveau.ddcx")).Titre);
@@ -80,7 +73,7 @@ public class EditorTests
             Sandbox.Get<TextBox>(main, "txtTitle").Text = title;
             Sandbox.Get<TextBox>(main, "txtYear").Text = year;
             Sandbox.Get<TextBox>(main, "txtDuration").Text = duration;
-            Dialogs.While(() => Run(main, "mnuSave"), message => Assert.Equal("DivX Descriptor", message.Text));
+            Dialogs.While(() => Sandbox.Run(main, "mnuSave"), message => Assert.Equal("DivX Descriptor", message.Text));
         }
 
         Assert.Equal(before, File.ReadAllText(path));
@@ -94,7 +87,7 @@ public class EditorTests
             Sandbox.Get<TextBox>(main, "txtTitle").Text = "Aperçu";
             Sandbox.Get<TextBox>(main, "txtDuration").Text = "2h05";
             Sandbox.Get<TextBox>(main, "txtGenres").Text = "Western\r\nComédie";
-            Dialogs.While(() => Run(main, "mnuPreview"), view =>
+            Dialogs.While(() => Sandbox.Run(main, "mnuPreview"), view =>
             {
                 Assert.IsType<frmView>(view);
                 Assert.Equal("Aperçu", Sandbox.Get<Label>(view, "ddcTitle").Text);
@@ -108,7 +101,7 @@ public class EditorTests
     public void AboutListsTheVersionsOfTheProgramAndTheLibrary()
     {
         using (frmMain main = Sandbox.Shown(new frmMain()))
-            Dialogs.While(() => Run(main, "mnuAbout"), about =>
+            Dialogs.While(() => Sandbox.Run(main, "mnuAbout"), about =>
             {
                 Assert.Equal(new[] { "DivxDescriptor.exe\t1.0", "TaldaRex.DivxDescriptor.dll\t1.0" },
                     Sandbox.Get<RichTextBox>(about, "txtVersions").Lines);

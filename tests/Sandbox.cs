@@ -66,6 +66,14 @@ static class Sandbox
         return form;
     }
 
+    /// <summary>Clicks a command of the main window's menus.</summary>
+    public static void Run(frmMain main, string command)
+    {
+        foreach (ToolStripMenuItem menu in main.MainMenuStrip.Items)
+            if (menu.DropDownItems.ContainsKey(command))
+                menu.DropDownItems[command].PerformClick();
+    }
+
     public static T Get<T>(Control parent, string name) where T : Control
     {
         return (T)parent.Controls.Find(name, true)[0];

@@ -78,7 +78,7 @@ public class SearchTests
         using (frmMain main = Sandbox.Shown(new frmMain()))
         {
             Sandbox.Get<TextBox>(main, "txtTitle").Text = "Le Mépris";
-            Dialogs.While(() => main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Name == "mnuTools").DropDownItems["mnuSearch"].PerformClick(),
+            Dialogs.While(() => Sandbox.Run(main, "mnuSearch"),
                 search =>
                 {
                     Assert.Equal("Le Mépris", Sandbox.Get<TextBox>(search, "txtKeyword").Text);
