@@ -35,6 +35,20 @@ public class LibraryTests
     }
 
     [Fact]
+    public void AnEmptyTitleAndAPosterDrawnInMemoryComeBackAfterASave()
+    {
+        string path = Path.Combine(Sandbox.NewFolder(), "Film.ddcx");
+        Descriptor film = new Descriptor(string.Empty);
+        film.Affiche = new Bitmap(8, 6);
+        film.Save(path);
+
+        Descriptor loaded = Descriptor.FromFile(path);
+        Assert.Equal(string.Empty, loaded.Titre);
+        Assert.Equal(ImageFormat.Png.Guid, loaded.Affiche.RawFormat.Guid);
+        Assert.Equal(new Size(8, 6), loaded.Affiche.Size);
+    }
+
+    [Fact]
     public void FromFileRefusesAMissingFile()
     {
         Assert.Throws<FileNotFoundException>(() => Descriptor.FromFile(Path.Combine(Sandbox.NewFolder(), "absent.ddcx")));

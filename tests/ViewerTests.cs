@@ -97,4 +97,14 @@ public class PosterSaveTests
         using (Image saved = Image.FromFile(poster))
             Assert.Equal(format, new ImageFormatConverter().ConvertToString(saved.RawFormat));
     }
+
+    [Fact]
+    public void ViewerOffersNoSaveDialogForADescriptionWithoutAPoster()
+    {
+        string path = Path.Combine(Sandbox.NewFolder(), "Film.ddcx");
+        new Descriptor("Film").Save(path);
+
+        using (frmView view = Sandbox.Shown(new frmView(path)))
+            Dialogs.While(() => Sandbox.Get<PictureBox>(view, "ddcPoster").ContextMenuStrip.Items["mnuSave"].PerformClick());
+    }
 }

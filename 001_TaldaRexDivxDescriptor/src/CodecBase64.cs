@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 namespace TaldaRex.DivxDescriptor
@@ -39,7 +40,8 @@ namespace TaldaRex.DivxDescriptor
         public static string Base64FromImage(Image originalImage)
         {
             MemoryStream ms = new MemoryStream();
-            originalImage.Save(ms, originalImage.RawFormat);
+            // An image made in memory (MemoryBmp) has no encoder of its own: it is written as PNG.
+            originalImage.Save(ms, originalImage.RawFormat.Equals(ImageFormat.MemoryBmp) ? ImageFormat.Png : originalImage.RawFormat);
             return Convert.ToBase64String(ms.ToArray());
         }
     }

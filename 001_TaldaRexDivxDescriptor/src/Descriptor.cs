@@ -206,22 +206,21 @@ namespace TaldaRex.DivxDescriptor
             {
                 System.Xml.XmlElement xeImage = xdDDCX.CreateElement("image", "http://ddcdb.example/ddcx/");
                 // The image bytes are written in the image's own RawFormat, so the original file
-                // format is kept.
+                // format is kept; an image made in memory is written as PNG.
                 xeImage.InnerText = CodecBase64.Base64FromImage(affiche);
                 xeDescriptor.AppendChild(xeImage);
             }
 
             System.Xml.XmlWriterSettings xws = new System.Xml.XmlWriterSettings();
-            // CloseOutput makes xw.Close release the file that Create opened. The writer is not in
-            // a using block, so an exception thrown by WriteTo leaves the file open.
+            // CloseOutput makes disposing the writer release the file that Create opened, even when
+            // WriteTo throws.
             xws.CloseOutput = true;
             xws.Indent = true;
             xws.IndentChars = "\t";
 
             // Save to file.
-            System.Xml.XmlWriter xw = System.Xml.XmlWriter.Create(FileName, xws);
-            xdDDCX.WriteTo(xw);
-            xw.Close();
+            using (System.Xml.XmlWriter xw = System.Xml.XmlWriter.Create(FileName, xws))
+                xdDDCX.WriteTo(xw);
 
             // The path is recorded only after a successful write, so a failed save keeps the
             // previous path.
@@ -399,9 +398,9 @@ namespace TaldaRex.DivxDescriptor
                         break;
                 }
 
-            // The title is required by the schema, but an empty titre element has no child node,
-            // so FirstChild here would be null.
-            Descriptor d = new Descriptor(FileName, xnTitre.FirstChild.Value);
+            // The title is required by the schema. An empty element has no child node, so the
+            // texts are read through InnerText, which gives an empty string for it.
+            Descriptor d = new Descriptor(FileName, xnTitre.InnerText);
             if (xnAnnee != null)
                 d.année = int.Parse(xnAnnee.FirstChild.Value);
                   
@@ -416,19 +415,19 @@ namespace TaldaRex.DivxDescriptor
 
             if(xnGenres != null)
                 foreach (System.Xml.XmlNode xnStyle in xnGenres.ChildNodes)
-                    d.genres.Add(xnStyle.FirstChild.Value);
+                    d.genres.Add(xnStyle.InnerText);
 
             if (xnRealisateurs != null)
                 foreach (System.Xml.XmlNode xnDirector in xnRealisateurs.ChildNodes)
-                    d.réalisateurs.Add(xnDirector.FirstChild.Value);
+                    d.réalisateurs.Add(xnDirector.InnerText);
 
             if (xnActeurs != null)
                 foreach (System.Xml.XmlNode xnActor in xnActeurs.ChildNodes)
-                    d.acteurs.Add(xnActor.FirstChild.Value);
+                    d.acteurs.Add(xnActor.InnerText);
 
             if (xnResume != null)
             {
-                string resume = xnResume.FirstChild.Value;
+                string resume = xnResume.InnerText;
                 // The tabs and line breaks come from the tab indentation that Save applies. Every
                 // tab in the text is removed, including tabs the summary contained itself.
                 resume = resume.Replace("\t", string.Empty).Trim('\r').Trim('\n').Trim();
@@ -436,7 +435,7 @@ namespace TaldaRex.DivxDescriptor
             }
 
             if (xnImage != null)
-                d.affiche = CodecBase64.ImageFromBase64(xnImage.FirstChild.Value);
+                d.affiche = CodecBase64.ImageFromBase64(xnImage.InnerText);
                 
             return d;
         }

@@ -105,7 +105,8 @@ namespace TaldaRex.DivxDescriptor
 		private void frmAbout_Shown(object sender, System.EventArgs e)
 		{
 			this.picDS.Image = this.Icon.ToBitmap();
-			this.picIcon.Image = new Icon(this.Owner.Icon, 48, 48).ToBitmap();
+			using (Icon icon = new Icon(this.Owner.Icon, 48, 48))
+				this.picIcon.Image = icon.ToBitmap();
 		}
 
 		#region Code généré par le Concepteur Windows Form

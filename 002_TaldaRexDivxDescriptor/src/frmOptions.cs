@@ -119,9 +119,9 @@ namespace TaldaRex.DivxDescriptor
             {
                 // OpenSubKey returns null when the key is absent. The resulting exception is
                 // caught below and the default list is used instead.
-                RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\");
-                // The default applies when the key exists but the value does not.
-                this.Folders = (string)Key.GetValue("Search folders", "Dossier courant");
+                using (RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\"))
+                    // The default applies when the key exists but the value does not.
+                    this.Folders = (string)Key.GetValue("Search folders", "Dossier courant");
             }
             catch (Exception)
             {
@@ -130,8 +130,8 @@ namespace TaldaRex.DivxDescriptor
 
             try
             {
-                RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\");
-                this.Searches = (string)Key.GetValue("Search plugins", "DDC DataBase");
+                using (RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\"))
+                    this.Searches = (string)Key.GetValue("Search plugins", "DDC DataBase");
             }
             catch (Exception)
             {
@@ -241,7 +241,9 @@ namespace TaldaRex.DivxDescriptor
                 {
                     if (MessageBox.Show(string.Format("Le fichier {0} n'est pas un plugin valide.", ex.FileName), "Ajout de plugin", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
                     {
-                        // Retry re-runs this whole handler, which opens the file dialog again.
+                        // Retry re-runs this whole handler, which opens the file dialog again and
+                        // sets the wait cursor again only if a file is chosen.
+                        this.Cursor = Cursors.Default;
                         this.cmdSearchesAdd.PerformClick();
                         return;
                     }
@@ -327,11 +329,13 @@ namespace TaldaRex.DivxDescriptor
 
         private void cmdOK_Click(object sender, EventArgs e)
         {
-            RegistryKey key = this.DSKey;
             // The registry is written before any file work, so an exception in the plugin handling
             // still leaves the new lists saved.
-            key.SetValue("Search folders", this.Folders, RegistryValueKind.String);
-            key.SetValue("Search plugins", this.Searches, RegistryValueKind.String);
+            using (RegistryKey key = this.DSKey)
+            {
+                key.SetValue("Search folders", this.Folders, RegistryValueKind.String);
+                key.SetValue("Search plugins", this.Searches, RegistryValueKind.String);
+            }
 
             //Gestion des fichiers plugins
             //Vérifiaction des plugins enregistrés

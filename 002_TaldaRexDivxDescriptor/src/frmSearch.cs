@@ -55,10 +55,11 @@ namespace TaldaRex.DivxDescriptor
 
             try
             {
-                RegistryKey reg_value = Registry.CurrentUser.OpenSubKey("Software\\TaldaRex\\DivX Descriptor\\");
-                Searches = (string)reg_value.GetValue("Search plugins", "DDC DataBase");
+                using (RegistryKey reg_value = Registry.CurrentUser.OpenSubKey("Software\\TaldaRex\\DivX Descriptor\\"))
+                    Searches = (string)reg_value.GetValue("Search plugins", "DDC DataBase");
             }
-            catch (Exception) { Searches = "DDC DataBase"; }
+            // The plugins loaded before the failure are dropped, so that the default is not listed twice.
+            catch (Exception) { SearchPlugins.Clear(); Searches = "DDC DataBase"; }
 
             foreach (SearchPlugin plugin in SearchPlugins)
             {

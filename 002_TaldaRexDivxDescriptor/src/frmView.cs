@@ -135,13 +135,15 @@ namespace TaldaRex.DivxDescriptor {
 				return;
 
 			if (ddcPoster.Image != null) {
-				new frmZoom(ddcPoster.Image, ddcTitle.Text).ShowDialog();
+				using (frmZoom zoom = new frmZoom(ddcPoster.Image, ddcTitle.Text))
+					zoom.ShowDialog();
 			}
 		}
 
 		private void mnuShowFull_Click(object sender, EventArgs e) {
 			if (ddcPoster.Image != null) {
-				new frmZoom(ddcPoster.Image, ddcTitle.Text).ShowDialog();
+				using (frmZoom zoom = new frmZoom(ddcPoster.Image, ddcTitle.Text))
+					zoom.ShowDialog();
 			}
 		}
 
@@ -155,6 +157,9 @@ namespace TaldaRex.DivxDescriptor {
 		}
 
 		private void mnuSave_Click(object sender, EventArgs e) {
+			// Without a poster there is nothing to save, as for the zoom.
+			if (ddcPoster.Image == null)
+				return;
 			sfdPoster.FileName = GenerateFileName();
 			sfdPoster.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 
@@ -220,8 +225,9 @@ namespace TaldaRex.DivxDescriptor {
 			string DDCDir = DDCFile.DirectoryName;
 			string AviFile = DDCFile.Name;
 			try {
-				RegistryKey myKey = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\");
-				string SearchFolders = (string) myKey.GetValue("Search folders", string.Empty);
+				string SearchFolders;
+				using (RegistryKey myKey = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\"))
+					SearchFolders = (string) myKey.GetValue("Search folders", string.Empty);
 
 				// Folders are separated by '|' and empty entries are dropped.
 				AviFolders.AddRange(SearchFolders.Split(new char[] {'|',}, StringSplitOptions.RemoveEmptyEntries));

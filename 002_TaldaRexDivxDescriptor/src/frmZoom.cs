@@ -118,7 +118,13 @@ namespace TaldaRex.DivxDescriptor {
 
 		private string Titre;
 
+		/// <summary>
+		/// Right-click is left to the context menu, and any other click closes the window.
+		/// </summary>
 		private void picZoom_Click(object sender, EventArgs e) {
+			if (((MouseEventArgs) e).Button == MouseButtons.Right)
+				return;
+
 			Close();
 		}
 	}

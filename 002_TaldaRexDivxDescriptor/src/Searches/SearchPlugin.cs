@@ -56,52 +56,58 @@ namespace TaldaRex.DivxDescriptor.Searches
             SourceFolderItems.Item((object)0);
             DestinationFolder.CopyHere(SourceFolderItems, 20);
 
+            SearchPlugin plugin;
+            // The extracted files are removed whether the plugin is valid or not.
             try
-            {
-                INIFile = Directory.GetFiles(TempDir, "*.ini")[0];
-            }
-            catch (IndexOutOfRangeException)
-            {
-                throw new InvalidPluginFileException("Le fichier ZIP n'est pas un fichier de plugin valide.", FileName);
-            }
-
-            GetPrivateProfileString("Search", "Name", "", strBuilder, 255, INIFile);
-            Name = strBuilder.ToString();
-            if (Name.Equals(string.Empty))
-                throw new MalformedPluginException("Ligne \"Name\" requise pour la création du plugin.", FileName, "Name", null);
-
-            GetPrivateProfileString("Search", "URL", "", strBuilder, 255, INIFile);
-            URI = strBuilder.ToString();
-            if (URI.Equals(string.Empty))
-                throw new MalformedPluginException("Ligne \"URL\" requise pour la création du plugin.", FileName, "URL", null);
-
-            GetPrivateProfileString("Search", "Icon", "", strBuilder, 255, INIFile);
-            icon = strBuilder.ToString();
-            if (icon.Equals(string.Empty))
-                Icon = null;
-            else
             {
                 try
                 {
-                    Icon = Image.FromStream(new MemoryStream(File.ReadAllBytes(TempDir + icon)));
+                    INIFile = Directory.GetFiles(TempDir, "*.ini")[0];
                 }
-                catch (Exception e)
+                catch (IndexOutOfRangeException)
                 {
-                    throw new MalformedPluginException("Création de l'icone du plugin impossible.", FileName, "Icon", e);
+                    throw new InvalidPluginFileException("Le fichier ZIP n'est pas un fichier de plugin valide.", FileName);
                 }
+
+                GetPrivateProfileString("Search", "Name", "", strBuilder, 255, INIFile);
+                Name = strBuilder.ToString();
+                if (Name.Equals(string.Empty))
+                    throw new MalformedPluginException("Ligne \"Name\" requise pour la création du plugin.", FileName, "Name", null);
+
+                GetPrivateProfileString("Search", "URL", "", strBuilder, 255, INIFile);
+                URI = strBuilder.ToString();
+                if (URI.Equals(string.Empty))
+                    throw new MalformedPluginException("Ligne \"URL\" requise pour la création du plugin.", FileName, "URL", null);
+
+                GetPrivateProfileString("Search", "Icon", "", strBuilder, 255, INIFile);
+                icon = strBuilder.ToString();
+                if (icon.Equals(string.Empty))
+                    Icon = null;
+                else
+                {
+                    try
+                    {
+                        Icon = Image.FromStream(new MemoryStream(File.ReadAllBytes(TempDir + icon)));
+                    }
+                    catch (Exception e)
+                    {
+                        throw new MalformedPluginException("Création de l'icone du plugin impossible.", FileName, "Icon", e);
+                    }
+                }
+
+                plugin = new SearchPlugin(Name, Icon, URI);
             }
-
-            SearchPlugin plugin = new SearchPlugin(Name, Icon, URI);
-
-            
-            try
+            finally
             {
-                foreach (string file in Directory.GetFiles(TempDir, "*.*"))
-                    File.Delete(file);
+                try
+                {
+                    foreach (string file in Directory.GetFiles(TempDir, "*.*"))
+                        File.Delete(file);
 
-                Directory.Delete(TempDir);
+                    Directory.Delete(TempDir);
+                }
+                catch (Exception) { /* ne rien faire */ }
             }
-            catch (Exception) { /* ne rien faire */ }
 
             return plugin;
         }
@@ -123,12 +129,15 @@ namespace TaldaRex.DivxDescriptor.Searches
             try
             {
                 SearchPlugin return_value = (SearchPlugin)b.Deserialize(f);
-                f.Close();
                 return return_value;
             }
             catch (Exception e)
             {
                 throw new MalformedPluginException("Le fichier n'est pas un plugin de recherches correct.", FileName, "", e);
+            }
+            finally
+            {
+                f.Close();
             }
         }
 
@@ -153,12 +162,15 @@ namespace TaldaRex.DivxDescriptor.Searches
             try
             {
                 Plugin = (SearchPlugin)b.Deserialize(f);
-                f.Close();
                 return true;
             }
             catch (Exception e)
             {
                 throw new MalformedPluginException("Le fichier n'est pas un plugin de recherches correct.", FileName, "", e);
+            }
+            finally
+            {
+                f.Close();
             }
         }
 
@@ -182,13 +194,14 @@ namespace TaldaRex.DivxDescriptor.Searches
         {
             _name = name;
             _icon = icon;
-            _URLPattern = Url.Replace("{Keyword}", "{0}");
+            // Literal braces of the URL are doubled, so that only {Keyword} is a format item.
+            _URLPattern = Url.Replace("{", "{{").Replace("}", "}}").Replace("{{Keyword}}", "{0}");
         }
 
         public Uri GetSearchURL(string Keyword)
         {
             return new Uri(
-                string.Format(_URLPattern, Keyword));
+                string.Format(_URLPattern, Uri.EscapeDataString(Keyword)));
         }
 
         public override string ToString()
