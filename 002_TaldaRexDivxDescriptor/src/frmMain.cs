@@ -137,7 +137,8 @@ namespace TaldaRex.DivxDescriptor {
 
 		private void mnuPreview_Click(object sender, EventArgs e) {
 			if (ReadFields())
-				new frmView(current).ShowDialog(this);
+				using (frmView preview = new frmView(current))
+					preview.ShowDialog(this);
 		}
 
 		private void mnuSearch_Click(object sender, EventArgs e) {
@@ -157,11 +158,13 @@ namespace TaldaRex.DivxDescriptor {
 		}
 
 		private void mnuOptions_Click(object sender, EventArgs e) {
-			new frmOptions().ShowDialog(this);
+			using (frmOptions options = new frmOptions())
+				options.ShowDialog(this);
 		}
 
 		private void mnuAbout_Click(object sender, EventArgs e) {
-			new frmAbout().ShowDialog(this);
+			using (frmAbout about = new frmAbout())
+				about.ShowDialog(this);
 		}
 
 		private void cmdPoster_Click(object sender, EventArgs e) {
