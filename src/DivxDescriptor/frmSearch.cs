@@ -90,7 +90,7 @@ namespace TaldaRex.DivxDescriptor
 
         private void frmSearch_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 e.Handled = true;
                 this.DialogResult = DialogResult.Cancel;
@@ -127,12 +127,9 @@ namespace TaldaRex.DivxDescriptor
 				{
 					components.Dispose();
 				}
-                if (disposing)
+                foreach (SearchPlugin plugin in SearchPlugins)
                 {
-                    foreach (SearchPlugin plugin in SearchPlugins)
-                    {
-                        plugin.Dispose();
-                    }
+                    plugin.Dispose();
                 }
 			}
 			base.Dispose( disposing );

@@ -33,16 +33,14 @@ namespace TaldaRex.DivxDescriptor {
 					// ratio. For example, a 600x900 image in a 600-pixel-high client gives a width
 					// of 600/900*600 = 400.
 					float f = ((float) picZoom.Image.Width / picZoom.Image.Height) * picZoom.ClientSize.Height;
-					Size s = new Size((int) f, picZoom.ClientSize.Height);
-					ClientSize = s;
+					ClientSize = new Size((int) f, picZoom.ClientSize.Height);
 				}
 			} else {
 				if (ClientSize.Width < picZoom.Image.Width) {
 					// Landscape or square image: height follows the width that was obtained. For
 					// example, 900x600 in a 600-wide client gives 600/900*600 = 400.
 					float f = ((float) picZoom.Image.Height / picZoom.Image.Width) * picZoom.ClientSize.Width;
-					Size s = new Size(picZoom.ClientSize.Width, (int) f);
-					ClientSize = s;
+					ClientSize = new Size(picZoom.ClientSize.Width, (int) f);
 				}
 			}
 		}

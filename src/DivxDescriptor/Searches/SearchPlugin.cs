@@ -49,11 +49,11 @@ namespace TaldaRex.DivxDescriptor.Searches
                 Directory.CreateDirectory(TempDir);
 
             Shell32.ShellClass ShellObject = new Shell32.ShellClass();
-            Shell32.Folder SourceFolder = ShellObject.NameSpace((object)FileName);
-            Shell32.Folder DestinationFolder = ShellObject.NameSpace((object)TempDir);
+            Shell32.Folder SourceFolder = ShellObject.NameSpace(FileName);
+            Shell32.Folder DestinationFolder = ShellObject.NameSpace(TempDir);
             Shell32.FolderItems SourceFolderItems = SourceFolder.Items();
 
-            SourceFolderItems.Item((object)0);
+            SourceFolderItems.Item(0);
             DestinationFolder.CopyHere(SourceFolderItems, 20);
 
             SearchPlugin plugin;
@@ -128,8 +128,7 @@ namespace TaldaRex.DivxDescriptor.Searches
             b.Binder = new SearchPluginBinder();
             try
             {
-                SearchPlugin return_value = (SearchPlugin)b.Deserialize(f);
-                return return_value;
+                return (SearchPlugin)b.Deserialize(f);
             }
             catch (Exception e)
             {
@@ -174,11 +173,11 @@ namespace TaldaRex.DivxDescriptor.Searches
             }
         }
 
-        public bool Save(string File)
+        public bool Save(string FileName)
         {
             try
             {
-                FileStream f = System.IO.File.Open(File, FileMode.Create, FileAccess.Write);
+                FileStream f = File.Open(FileName, FileMode.Create, FileAccess.Write);
                 BinaryFormatter b = new BinaryFormatter();
                 b.Serialize(f, this);
                 f.Close();
