@@ -340,7 +340,7 @@ namespace TaldaRex.DivxDescriptor
             //Gestion des fichiers plugins
             //Vérifiaction des plugins enregistrés
             ArrayList pluginsFile;
-            List<string> pluginsToDelete = new List<string>(this.lstSearches.Items.Count);
+            List<string> pluginsToKeep = new List<string>(this.lstSearches.Items.Count);
             List<SearchPlugin> pluginsToSave = new List<SearchPlugin>(this.lstSearches.Items.Count);
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TaldaRex\DivX Descriptor\plugins\";
             string exeFolder = new FileInfo(Application.ExecutablePath).DirectoryName + @"\plugins\";
@@ -361,7 +361,7 @@ namespace TaldaRex.DivxDescriptor
                     // String entries come from the registry value read in the constructor, while
                     // plugins added in this session are SearchPlugin objects. Only the strings
                     // feed the list of names checked against the files.
-                    pluginsToDelete.Add((string)obj + ".dds");
+                    pluginsToKeep.Add((string)obj + ".dds");
                 }
             }
 
@@ -372,7 +372,7 @@ namespace TaldaRex.DivxDescriptor
                 // A file survives only when its name, with the .dds extension, equals a plugin
                 // that is still in the list as a string; every other .dds file in either folder is
                 // deleted. The comparison is case-sensitive.
-                if (!pluginsToDelete.Contains(file.Name))
+                if (!pluginsToKeep.Contains(file.Name))
                     File.Delete(pluginPath);
             }
             foreach (SearchPlugin plugin in pluginsToSave)

@@ -223,7 +223,7 @@ namespace TaldaRex.DivxDescriptor {
 			FileInfo DDCFile = new FileInfo(DDCFileName);
 
 			string DDCDir = DDCFile.DirectoryName;
-			string AviFile = DDCFile.Name;
+			string BaseName = DDCFile.Name;
 			try {
 				string SearchFolders;
 				using (RegistryKey myKey = Registry.CurrentUser.OpenSubKey(@"Software\TaldaRex\DivX Descriptor\"))
@@ -239,26 +239,26 @@ namespace TaldaRex.DivxDescriptor {
 			}
 
 			// Strips the final extension, so "Film.ddcx" becomes "Film".
-			AviFile = AviFile.Substring(0, AviFile.LastIndexOf(DDCFile.Extension));
+			BaseName = BaseName.Substring(0, BaseName.LastIndexOf(DDCFile.Extension));
 			foreach (string s in AviFolders) {
-				string FichierCoupe = s + @"\" + AviFile + ".avi";
-				if (File.Exists(FichierCoupe)) {
-					aviFile = FichierCoupe;
+				string VideoFile = s + @"\" + BaseName + ".avi";
+				if (File.Exists(VideoFile)) {
+					aviFile = VideoFile;
 					return true;
 				}
-				FichierCoupe = s + @"\" + AviFile + ".divx";
-				if (File.Exists(FichierCoupe)) {
-					aviFile = FichierCoupe;
+				VideoFile = s + @"\" + BaseName + ".divx";
+				if (File.Exists(VideoFile)) {
+					aviFile = VideoFile;
 					return true;
 				}
-				FichierCoupe = s + @"\" + AviFile + ".mkv";
-				if (File.Exists(FichierCoupe)) {
-					aviFile = FichierCoupe;
+				VideoFile = s + @"\" + BaseName + ".mkv";
+				if (File.Exists(VideoFile)) {
+					aviFile = VideoFile;
 					return true;
 				}
-				FichierCoupe = s + @"\" + AviFile + ".wpl";
-				if (File.Exists(FichierCoupe)) {
-					aviFile = FichierCoupe;
+				VideoFile = s + @"\" + BaseName + ".wpl";
+				if (File.Exists(VideoFile)) {
+					aviFile = VideoFile;
 					return true;
 				}
 			}
