@@ -66,10 +66,9 @@ namespace TaldaRex.DivxDescriptor
 
 		private string getVersion(bool blnShort, string Version)
 		{
-			string strVersion = Version;
-			string[] strVersions = strVersion.Split('.');
+			string strVersion;
+			string[] strVersions = Version.Split('.');
 
-			strVersion = "";
 			if (strVersions[0].Equals("0"))
 				strVersion = "Bêta ";
 			else
